@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class BloodSplatterCtrl : MonoBehaviour
 {
+	public Texture fadeTexture;
+	public Color startColor, endColor;
+	public float duration;
+	float t;
+	Color currentColor;
 	public BloodSplatterCtrl ()
 	{
 		startColor = new Color (1, 1, 1, 1);

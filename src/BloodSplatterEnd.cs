@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class BloodSplatterEnd : MonoBehaviour
 {
+	public Texture texture;
 	public BloodSplatterEnd ()
 	{
 	}

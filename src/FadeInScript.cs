@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class FadeInScript : MonoBehaviour
 {
+	public Texture fadeTexture;
+	public Color startColor, endColor;
+	public float duration;
+	float t;
+	Color currentColor;
 	public FadeInScript ()
 	{
 		startColor = new Color (0, 0, 0, 1);

@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class ParticleSetting : MonoBehaviour
 {
+	public float LightIntensityMult, LifeTime;
+	public bool RandomRotation;
+	public Vector3 PositionOffset;
+	public GameObject SpawnEnd;
+	float timetemp;
 	public ParticleSetting ()
 	{
 		// Negative so the light dims: at -0.5 per second over the default one-second life,
