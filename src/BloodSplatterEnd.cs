@@ -4,10 +4,6 @@ using UnityEngine;
 public partial class BloodSplatterEnd : MonoBehaviour
 {
 	public Texture texture;
-	public BloodSplatterEnd ()
-	{
-	}
-
 	public virtual void OnGUI ()
 	{
 		// Higher depth draws behind the fading overlays, which use lower values.
